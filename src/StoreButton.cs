@@ -13,12 +13,18 @@ public class StoreButton : tk2dUIBaseItemControl
 	const int steps = 36;
 
 	/// <summary>
-	/// Sized to the 36 steps constant; nothing shown here fills it.
+	/// Sized to the 36 steps constant; MathCircle fills it with a circle around the button through effect.
 	/// </summary>
 	public Vector3[] path = new Vector3[steps];
 
 	public void MathCircle()
 	{
+		float radius = Vector3.Distance(transform.position, effect.position);
+		for (int i = 0; i < steps; i++)
+		{
+			float angle = 2 * Mathf.PI * i / steps;
+			path[i] = transform.position + new Vector3(radius * Mathf.Cos(angle), radius * Mathf.Sin(angle), 0);
+		}
 	}
 
 	// Use this for initialization

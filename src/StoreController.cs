@@ -67,8 +67,7 @@ public class StoreController : MonoBehaviour
     
     IEnumerator CheckInternetConnection(Action<bool> action)
     {
-        // Always reports a connection, so the offline page is never shown.
-        action(true);
+        action(Application.internetReachability != NetworkReachability.NotReachable);
         yield return null;
     }
 

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BalanceController : MonoBehaviour
+{
+    public tk2dTextMesh text;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class VideoTutorial : MonoBehaviour
+{
+    public void ShowVideoTutorial()
+    {
+        GetComponent<Animator>().SetTrigger("Show");
+    }
+}
