@@ -9,7 +9,7 @@ public class Sound : MonoBehaviour
     /// Holds the state CheckSound applies next: 1 mutes, 2 plays. Start always overwrites this
     /// initial value.
     /// </summary>
-    private int caseSwitch = 25 - 23;
+    private int caseSwitch = 2;
 
     // Use this for initialization
     void Start()
