@@ -13,9 +13,7 @@ public class StoreBuySkipButton : MonoBehaviour
         // The last room has nothing to skip to, so the purchase is never attempted there.
         if (GameManager.Instance.GetActiveRoomId() < GameManager.Instance.MAX_ROOM)
         {
-            bool result = false;
-
-            result = Tips.BuySkip(gameManager.GetActiveRoomId());
+            bool result = Tips.BuySkip(gameManager.GetActiveRoomId());
 
             if (result)
             {
