@@ -16,20 +16,18 @@ public class StoreItemController : MonoBehaviour
         if (!AdsManager.Instance.IsRemovedAds())
         {
             // It is not removed ads
-            if (productName == "coins_1000_pack")
+            if (productName == IAPManager.PRODUCT_UNLOCK_1000Coins)
             {
                 // it is coin 1000  pack
-                productToBuy = "ads_free_journey";
+                productToBuy = IAPManager.PRODUCT_UNLOCK_adsFree;
                 // This assignment replaces any callback that was waiting before.
                 GameManager.Instance.storeController.onPurchaseComplete = () =>
                 {
                     var balance = BalanceManager.Instance;
-                    int coins = balance.GetBalance();
 
                     // AddBalance receives the current balance plus 1000; with 200 coins it is
                     // passed 1200.
-                    coins += 1000;
-                    balance.AddBalance(coins);
+                    balance.AddBalance(balance.GetBalance() + 1000);
                     
                     AudioSource.PlayClipAtPoint(GameManager.Instance.sndCoins, Camera.main.transform.position);
                 };
